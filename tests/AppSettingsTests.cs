@@ -29,7 +29,7 @@ namespace VelbeLor
 
 			AppSettings loaded = new AppSettings();
 			loaded.Load();
-			Assert.Equal( Path.Combine( Path.GetDirectoryName( typeof( AppSettings ).Assembly.Location ), "web" ), loaded.ApplicationDirectory );
+			Assert.Equal( PathFuncs.MapPath( "web" ), loaded.ApplicationDirectory );
 			Assert.Equal( 8080, loaded.Port );
 			Assert.Equal( "/app/", loaded.VirtualDirectory );
 			Assert.Equal( "", loaded.BoundIP );
